@@ -41,10 +41,6 @@ namespace Ellalin.Metrology.Motion.Interfaces
             cachedNames = new ArrayList();
             cachedEventArgs = new ArrayList();
 			componentChangeHandler = new EventHandler<UnitNumberEventArgs>(OnComponentChanged);
-
-            // Component handlers are hooked here even with no listeners, so the first subscriber
-            // to Changed hooks them a second time.
-            RegisterComponentEvents();
 		}
 
 		//prevent subsequent GC's from processing our UnitNumber converters.
@@ -342,8 +338,10 @@ namespace Ellalin.Metrology.Motion.Interfaces
 
             finally
             {
-                // In finally so the handlers are reattached even when a SetValue call throws.
-                RegisterComponentEvents();
+                // In finally so the handlers are reattached even when a SetValue call throws;
+                // only while Changed has listeners, as the event's accessors hook them.
+                if (changedEventStorage != null)
+                    RegisterComponentEvents();
             }
         }
 
