@@ -34,7 +34,7 @@ namespace Ellalin.Metrology.Motion.Interfaces.Tests
 			ArgumentException ex = Assert.Throws<ArgumentException>(() => axes.Add(Axis("a1")));
 
 			Assert.StartsWith("Axis a1 is already in the collection.", ex.Message);
-			Assert.Equal(1, axes.Count);
+			Assert.Single(axes);
 		}
 
 		[Fact]
