@@ -680,7 +680,7 @@ namespace Ellalin.Metrology.Motion.Interfaces
                 {"Z", new UnitNumberWithEvents[]{op1.Z, op2.Z, result.Z}},
 
                 {NameRX, new UnitNumberWithEvents[]{op1.RX, op2.RX, result.RX}},
-                {"RY", new UnitNumberWithEvents[]{op1.RY, op2.RY, result.RY}},
+                {NameRY, new UnitNumberWithEvents[]{op1.RY, op2.RY, result.RY}},
                 {NameRZ, new UnitNumberWithEvents[]{op1.RZ, op2.RZ, result.RZ}},
             };
 

@@ -167,6 +167,8 @@ namespace Ellalin.Metrology.Motion.Interfaces.Tests
 			Assert.Throws<InvalidUnitException>(() => position.RX.SetValue(1, Unit.Nounit));
 			Assert.Equal("op2", Assert.Throws<ArgumentNullException>(() => position + null).ParamName);
 			Assert.Equal("op1", Assert.Throws<ArgumentNullException>(() => position.InclusiveAddAssign(null, position)).ParamName);
+			position.RY.SetValueAndUnit(1, Unit.Mm);
+			Assert.StartsWith("The Ry axis", Assert.Throws<InvalidUnitException>(() => position.Add(position)).Message);
 		}
 	}
 }
