@@ -11,7 +11,7 @@ namespace Ellalin.Metrology.Motion.Interfaces
     {
         #region fields
         /// <summary>
-        /// Guards completed, completedSynchronously and waitHandle; the callback list and the move
+        /// Guards completed, completedSynchronously, waitHandle and the callback list; the move
         /// results are not covered by it.
         /// </summary>
         private readonly object lockObject = new object();
@@ -48,6 +48,7 @@ namespace Ellalin.Metrology.Motion.Interfaces
         /// </summary>
         public void SyncProcess(bool sync)
         {
+            AsyncCallback[] toRun;
             // Completion state and the wait handle are set under the same lock that
             // AsyncWaitHandle uses, so a handle created concurrently either starts signalled or
             // gets Set here; it is never left unsignalled after completion.
@@ -61,10 +62,13 @@ namespace Ellalin.Metrology.Motion.Interfaces
                 {
                     this.waitHandle.Set();
                 }
+                // A snapshot, so a callback that appends another does not break this loop; the
+                // appended one runs at once in AppendCallback instead.
+                toRun = this.callbacks.ToArray();
             }
             // this is probably not the world's finest hour, but it would seem there's no "better" way to do this
             // since AsyncCallback doesn't seem to have a "add"
-            foreach (AsyncCallback cb in this.callbacks)
+            foreach (AsyncCallback cb in toRun)
             {
                 // Every registered callback runs once per SyncProcess call; calling SyncProcess
                 // twice runs each of them again.
@@ -214,17 +218,22 @@ namespace Ellalin.Metrology.Motion.Interfaces
         {
             // Null and duplicate delegates are ignored, so the same callback cannot run twice for
             // one completion.
-            if ((callback != null) &&
-                !this.callbacks.Contains(callback))
+            bool runNow = false;
+            lock (this.lockObject)
             {
-                this.callbacks.Add(callback);
-                // if the operation has already completed, the new callback is called right away
-                if (this.completed)
+                if ((callback != null) &&
+                    !this.callbacks.Contains(callback))
                 {
-                    // A callback added after completion runs at once on the caller's thread, so
-                    // late subscribers are not lost.
-                    callback(this);
+                    this.callbacks.Add(callback);
+                    // if the operation has already completed, the new callback is called right away
+                    runNow = this.completed;
                 }
+            }
+            if (runNow)
+            {
+                // A callback added after completion runs at once on the caller's thread, so
+                // late subscribers are not lost.
+                callback(this);
             }
         }
 

@@ -51,6 +51,13 @@ namespace Ellalin.Metrology.Motion.Interfaces.Tests
 
 			result.AppendCallback(r => late++);
 			Assert.Equal(1, late);
+
+			int nested = 0, second = 0;
+			StageAsyncResult appending = new StageAsyncResult(r => ((StageAsyncResult)r).AppendCallback(q => nested++), null);
+			appending.AppendCallback(r => second++);
+			appending.SyncProcess(false);
+			Assert.Equal(1, nested);
+			Assert.Equal(1, second);
 		}
 
 		[Fact]
