@@ -139,20 +139,23 @@ namespace Ellalin.Metrology.Motion.Interfaces
 
             cacheComponentEvents = true;
 
-            // Component events raised while caching is on are held back and sent as one Changed
-            // event by OnChanged() at the end.
-            x.SetValue(other.X, Unit.Mm);
-            y.SetValue(other.Y, Unit.Mm);
-            z.SetValue(other.Z, Unit.Mm);
+            try
+            {
+                // Component events raised while caching is on are held back and sent as one Changed
+                // event by OnChanged() at the end, in finally so a throw does not leave caching on.
+                x.SetValue(other.X, Unit.Mm);
+                y.SetValue(other.Y, Unit.Mm);
+                z.SetValue(other.Z, Unit.Mm);
 
-            rX.SetValue(other.RX, Unit.UniversalDegrees);
-            rY.SetValue(other.RY, Unit.UniversalDegrees);
-            rZ.SetValue(other.RZ, Unit.UniversalDegrees);
-
-            // If a SetValue call throws, caching stays on, and later single-component changes are
-            // held until the next batched method flushes them.
-            cacheComponentEvents = false;
-            OnChanged();
+                rX.SetValue(other.RX, Unit.UniversalDegrees);
+                rY.SetValue(other.RY, Unit.UniversalDegrees);
+                rZ.SetValue(other.RZ, Unit.UniversalDegrees);
+            }
+            finally
+            {
+                cacheComponentEvents = false;
+                OnChanged();
+            }
         }
 
 		/// <summary>
@@ -168,31 +171,37 @@ namespace Ellalin.Metrology.Motion.Interfaces
 
 			cacheComponentEvents = true;
 
-			// A null source empties every component instead of throwing.
-			if (other == null)
+			try
 			{
-				x.SetValue(UnitNumberWithEvents.EmptyValue);
-				y.SetValue(UnitNumberWithEvents.EmptyValue);
-				z.SetValue(UnitNumberWithEvents.EmptyValue);
+				// A null source empties every component instead of throwing.
+				if (other == null)
+				{
+					x.SetValue(UnitNumberWithEvents.EmptyValue);
+					y.SetValue(UnitNumberWithEvents.EmptyValue);
+					z.SetValue(UnitNumberWithEvents.EmptyValue);
 
-				rX.SetValue(UnitNumberWithEvents.EmptyValue);
-				rY.SetValue(UnitNumberWithEvents.EmptyValue);
-				rZ.SetValue(UnitNumberWithEvents.EmptyValue);
+					rX.SetValue(UnitNumberWithEvents.EmptyValue);
+					rY.SetValue(UnitNumberWithEvents.EmptyValue);
+					rZ.SetValue(UnitNumberWithEvents.EmptyValue);
+				}
+				else
+				{
+					// Value and unit are copied together, so this keeps the source's units rather than
+					// converting into the current ones.
+					x.SetValueAndUnit(other.X.GetValue(), other.X.Unit);
+					y.SetValueAndUnit(other.Y.GetValue(), other.Y.Unit);
+					z.SetValueAndUnit(other.Z.GetValue(), other.Z.Unit);
+
+					rX.SetValueAndUnit(other.RX.GetValue(), other.RX.Unit);
+					rY.SetValueAndUnit(other.RY.GetValue(), other.RY.Unit);
+					rZ.SetValueAndUnit(other.RZ.GetValue(), other.RZ.Unit);
+				}
 			}
-			else
+			finally
 			{
-                // Value and unit are copied together, so this keeps the source's units rather than
-                // converting into the current ones.
-                x.SetValueAndUnit(other.X.GetValue(), other.X.Unit);
-                y.SetValueAndUnit(other.Y.GetValue(), other.Y.Unit);
-                z.SetValueAndUnit(other.Z.GetValue(), other.Z.Unit);
-
-                rX.SetValueAndUnit(other.RX.GetValue(), other.RX.Unit);
-                rY.SetValueAndUnit(other.RY.GetValue(), other.RY.Unit);
-                rZ.SetValueAndUnit(other.RZ.GetValue(), other.RZ.Unit);
+				cacheComponentEvents = false;
+				OnChanged();
 			}
-			cacheComponentEvents = false;
-			OnChanged();
 		}
 
 		///<summary>
@@ -203,11 +212,17 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		public void Add(StagePosition other)
 		{
 			cacheComponentEvents = true;
-			// This instance is both an operand and the result, so each component is read before it
-			// is overwritten.
-			ExclusiveAdd(this, other, this);
-			cacheComponentEvents = false;
-			OnChanged();
+			try
+			{
+				// This instance is both an operand and the result, so each component is read before it
+				// is overwritten.
+				ExclusiveAdd(this, other, this);
+			}
+			finally
+			{
+				cacheComponentEvents = false;
+				OnChanged();
+			}
 		}
 
 		///<summary>
@@ -218,9 +233,15 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		public void InclusiveAdd(StagePosition other)
 		{
 			cacheComponentEvents = true;
-			InclusiveAdd(this, other, this);
-			cacheComponentEvents = false;
-			OnChanged();
+			try
+			{
+				InclusiveAdd(this, other, this);
+			}
+			finally
+			{
+				cacheComponentEvents = false;
+				OnChanged();
+			}
 		}
 
 		///<summary>
@@ -232,11 +253,17 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		public void InclusiveAddAssign(StagePosition other1, StagePosition other2)
 		{
 			cacheComponentEvents = true;
-			// Both operands are read and only this instance is written; either operand may also be
-			// this instance.
-			InclusiveAdd(other1, other2, this);
-			cacheComponentEvents = false;
-			OnChanged();
+			try
+			{
+				// Both operands are read and only this instance is written; either operand may also be
+				// this instance.
+				InclusiveAdd(other1, other2, this);
+			}
+			finally
+			{
+				cacheComponentEvents = false;
+				OnChanged();
+			}
 		}
 
 		/// <summary>
@@ -247,9 +274,15 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		public void Subtract(StagePosition other)
 		{
 			cacheComponentEvents = true;
-			ExclusiveSubtract(this, other, this);
-			cacheComponentEvents = false;
-			OnChanged();
+			try
+			{
+				ExclusiveSubtract(this, other, this);
+			}
+			finally
+			{
+				cacheComponentEvents = false;
+				OnChanged();
+			}
 		}
 
 		/// <summary>
@@ -260,9 +293,15 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		public void InclusiveSubtract(StagePosition other)
 		{
 			cacheComponentEvents = true;
-			InclusiveSubtract(this, other, this);
-			cacheComponentEvents = false;
-			OnChanged();
+			try
+			{
+				InclusiveSubtract(this, other, this);
+			}
+			finally
+			{
+				cacheComponentEvents = false;
+				OnChanged();
+			}
 		}
 
 		/// <summary>
@@ -274,9 +313,15 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		public void InclusiveSubtractAssign(StagePosition other1, StagePosition other2)
 		{
 			cacheComponentEvents = true;
-			InclusiveSubtract(other1, other2, this);
-			cacheComponentEvents = false;
-			OnChanged();
+			try
+			{
+				InclusiveSubtract(other1, other2, this);
+			}
+			finally
+			{
+				cacheComponentEvents = false;
+				OnChanged();
+			}
 		}
 
 		/// <summary>

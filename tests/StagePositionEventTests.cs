@@ -48,12 +48,15 @@ namespace Ellalin.Metrology.Motion.Interfaces.Tests
 			position.Add(other);
 			position.Assign(new StagePositionStructure(3) { X = 5, Z = 4 });
 			position.InclusiveAdd(new StagePosition());
+			Assert.Throws<ArgumentNullException>(() => position.Add(null));
+			position.Y.SetValue(7);
 
 			Assert.Equal(new[]
 			{
 				new[] { "X", "Y", "Z", "Rx", "Ry", "Rz" },
 				new[] { "X", "Y", "Z", "Rx", "Ry", "Rz" },
-				new[] { "Y", "Rx", "Ry", "Rz" }
+				new[] { "Y", "Rx", "Ry", "Rz" },
+				new[] { "Y" }
 			}, events);
 		}
 
