@@ -109,9 +109,9 @@ namespace Ellalin.Metrology.Motion.Interfaces
                 throw new ArgumentNullException("array");
             }
 
-            // Only an index exactly equal to the array length is rejected here; other out-of-range
-            // values are left to the underlying CopyTo.
-            if (arrayIndex.Equals(array.Length))
+            // Only an index exactly equal to the array length is rejected here, when there is
+            // something to copy; other out-of-range values are left to the underlying CopyTo.
+            if (arrayIndex.Equals(array.Length) && this.Count > 0)
             {
                 string msg = MotionResources.GetString(
                       "Ellalin.Metrology.Motion.Interfaces.Strings", 

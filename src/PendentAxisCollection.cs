@@ -108,9 +108,9 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		{
 			if (object.ReferenceEquals(null, array))
 				throw new ArgumentNullException("array");
-			// Only arrayIndex equal to the array length is rejected here; any other out-of-range
-			// index is left to List.CopyTo.
-			if (arrayIndex.Equals(array.Length))
+			// Only arrayIndex equal to the array length is rejected here, when there is something
+			// to copy; any other out-of-range index is left to List.CopyTo.
+			if (arrayIndex.Equals(array.Length) && Count > 0)
 			{
 				string s = MotionResources.GetString( "Ellalin.Metrology.Motion.Interfaces.Strings", "Motion.EqualsArrayLength");
 				throw new ArgumentException(s, "arrayIndex");

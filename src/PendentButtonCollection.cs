@@ -124,9 +124,9 @@ namespace Ellalin.Metrology.Motion.Interfaces
 	    {
 	        if (ReferenceEquals(null, array))
 	            throw new ArgumentNullException("array");
-	        // Only an index equal to the array length is rejected here with a localized message;
-	        // other bad indexes are left to List.CopyTo.
-	        if (arrayIndex.Equals(array.Length))
+	        // Only an index equal to the array length is rejected here with a localized message,
+	        // when there is something to copy; other bad indexes are left to List.CopyTo.
+	        if (arrayIndex.Equals(array.Length) && Count > 0)
 	        {
 	            string message = MotionResources.GetString("Ellalin.Metrology.Motion.Interfaces.Strings", "Motion.EqualsArrayLength");
 	            throw new ArgumentException(message, "arrayIndex");
