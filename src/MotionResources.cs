@@ -28,17 +28,20 @@ namespace Ellalin.Metrology.Motion.Interfaces
         {
 
 			// Managers are cached by base name; the first caller's assembly decides where that
-			// bundle is loaded from for every later caller. The shared SortedList has no locking
-			// around check and add.
-			if (!managers.ContainsKey(baseName))
+			// bundle is loaded from for every later caller. The shared SortedList is locked
+			// around check, add and lookup.
+			lock (managers)
 			{
-				// get the caller's assembly
-				ResourceManager manager =
-					new ResourceManager(baseName, Assembly.GetCallingAssembly());
-				managers.Add(baseName, manager);
+				if (!managers.ContainsKey(baseName))
+				{
+					// get the caller's assembly
+					ResourceManager manager =
+						new ResourceManager(baseName, Assembly.GetCallingAssembly());
+					managers.Add(baseName, manager);
+				}
+				// ResourceManager.GetString returns null when the name is absent from the bundle.
+				return managers[baseName].GetString(name);
 			}
-        	// ResourceManager.GetString returns null when the name is absent from the bundle.
-        	return managers[baseName].GetString(name);
         }
     }
 }
