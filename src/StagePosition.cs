@@ -856,14 +856,14 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		}
 
 		/// <summary>
-		/// Returns the hashcode for this instance as generated from the string representation.
+		/// Returns the hashcode for this instance as generated from the values in mm and universal
+		/// degrees that == compares, so positions equal in different units hash alike.
 		/// </summary>
 		/// <returns>hash code in base 10</returns>
 		public override int GetHashCode()
 		{
-			// Two positions that are equal under == but hold different units can format
-			// differently and so get different hash codes.
-			return ToString().GetHashCode();
+			StagePositionStructure s = ToStructure();
+			return HashCode.Combine(s.X, s.Y, s.Z, s.RX, s.RY, s.RZ);
 		}
 		#endregion Equals for VSTS
 

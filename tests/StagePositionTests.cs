@@ -92,7 +92,9 @@ namespace Ellalin.Metrology.Motion.Interfaces.Tests
 			string text = position.ToString();
 
 			Assert.StartsWith("X:1.5 Mm; Y:NaN Mm; Z:NaN Mm; Rx:30 UniversalDegrees;", text);
-			Assert.Equal(text.GetHashCode(), position.GetHashCode());
+			StagePosition same = (StagePosition)position.Clone();
+			same.X.SetValueAndUnit(1500000, Unit.Nanometers);
+			Assert.Equal(position.GetHashCode(), same.GetHashCode());
 		}
 
 		[Fact]
