@@ -4,9 +4,6 @@ using Ellalin.Metrology.Instrument.Interfaces;
 using Ellalin.Metrology.Motion.Interfaces;
 using Xunit;
 
-// MotionResources caches its managers in a SortedList without locking.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Ellalin.Metrology.Motion.Interfaces.Tests
 {
 	public class StagePositionTests
