@@ -330,8 +330,7 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		/// </summary>
 		public StagePositionStructure ToStructure()
 		{
-			StagePositionStructure target = 
-				new StagePositionStructure(double.NaN)
+			return new StagePositionStructure(double.NaN)
 				{
 					X = x.GetValue(Unit.Mm),
 					Y = y.GetValue(Unit.Mm),
@@ -341,7 +340,6 @@ namespace Ellalin.Metrology.Motion.Interfaces
                     RY = rY.GetValue(Unit.UniversalDegrees),
                     RZ = rZ.GetValue(Unit.UniversalDegrees)
 				};
-			return target;
 		}
         #endregion Public Interface
 
@@ -546,7 +544,7 @@ namespace Ellalin.Metrology.Motion.Interfaces
 
 		#endregion Private Data Members
 
-		#region static method Feedbacks
+		#region static methods
 
 		/// <summary>
 		/// Equality compares values after converting to mm and universal degrees, so the same point
@@ -719,17 +717,17 @@ namespace Ellalin.Metrology.Motion.Interfaces
 
             // The keys only label errors and order the checks. SortedList visits them in key
             // order, not axis order.
-            SortedList<string, UnitNumberWithEvents[]> simulatedList = new SortedList<string, UnitNumberWithEvents[]>() {
-                {"X", new UnitNumberWithEvents[]{op1.X, op2.X, result.X}},
-                {"Y", new UnitNumberWithEvents[]{op1.Y, op2.Y, result.Y}},
-                {"Z", new UnitNumberWithEvents[]{op1.Z, op2.Z, result.Z}},
+            SortedList<string, UnitNumberWithEvents[]> operandsByAxis = new SortedList<string, UnitNumberWithEvents[]>() {
+                {NameX, new UnitNumberWithEvents[]{op1.X, op2.X, result.X}},
+                {NameY, new UnitNumberWithEvents[]{op1.Y, op2.Y, result.Y}},
+                {NameZ, new UnitNumberWithEvents[]{op1.Z, op2.Z, result.Z}},
 
                 {NameRX, new UnitNumberWithEvents[]{op1.RX, op2.RX, result.RX}},
                 {NameRY, new UnitNumberWithEvents[]{op1.RY, op2.RY, result.RY}},
                 {NameRZ, new UnitNumberWithEvents[]{op1.RZ, op2.RZ, result.RZ}},
             };
 
-            foreach(KeyValuePair<string, UnitNumberWithEvents[]> kvp in simulatedList)
+            foreach(KeyValuePair<string, UnitNumberWithEvents[]> kvp in operandsByAxis)
             {
                 string name = kvp.Key;
                 UnitNumberWithEvents[] nums = kvp.Value;
