@@ -345,9 +345,7 @@ namespace Ellalin.Metrology.Motion.Interfaces
         /// </summary>
         public bool Remove(IAxisBase item)
         {
-            // The Contains check is needed because the underlying Remove throws through
-            // OnRemove-free paths? No: it lets this return false instead of removing nothing
-            // silently.
+            // The Contains check lets this return false instead of removing nothing silently.
             if (!this.List.Contains(item))
             {
                 return false;

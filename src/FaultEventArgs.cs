@@ -28,7 +28,6 @@ namespace Ellalin.Metrology.Motion.Interfaces
 		public FaultEventArgs(Fault fault)
 		{
 			this.fault = fault;
-			// Throws NullReferenceException here if fault is null.
 			this.description = fault.ToString();
 		}
 

@@ -55,8 +55,6 @@ namespace Ellalin.Metrology.Motion.Interfaces
             lock (this.lockObject)
             {
                 this.completed = true;
-                // Callbacks run outside the lock, on the thread that calls SyncProcess, so a
-                // callback may read IsCompleted or AsyncWaitHandle without deadlocking.
                 this.completedSynchronously = sync;
                 if (this.waitHandle != null)
                 {
@@ -66,6 +64,8 @@ namespace Ellalin.Metrology.Motion.Interfaces
                 // appended one runs at once in AppendCallback instead.
                 toRun = this.callbacks.ToArray();
             }
+            // Callbacks run outside the lock, on the thread that calls SyncProcess, so a
+            // callback may read IsCompleted or AsyncWaitHandle without deadlocking.
             // this is probably not the world's finest hour, but it would seem there's no "better" way to do this
             // since AsyncCallback doesn't seem to have a "add"
             foreach (AsyncCallback cb in toRun)
